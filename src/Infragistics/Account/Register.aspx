@@ -1,0 +1,8 @@
+<%@ Page Title="Register" Language="C#" MasterPageFile="~/SiteMaster.master" CodeBehind="Register.aspx.cs" Inherits="Infragistics4.Account.Register" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+<asp:CreateUserWizard ID="RegisterUser" runat="server" OnCreatedUser="RegisterUser_CreatedUser">
+<WizardSteps>
+<asp:CreateUserWizardStep ID="RegisterUserWizardStep" runat="server" />
+</WizardSteps>
+</asp:CreateUserWizard>
+</asp:Content>
