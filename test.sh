@@ -35,9 +35,9 @@ main='ctl00$MainContent$'
 register() {
   rm -f $jar
   get "/Account/Register.aspx?ReturnUrl=$2"
-  local step=${main}RegisterUser\$
-  post ${step}ctl02\$UserName=$1 ${step}ctl02\$Password=secret1 ${step}ctl02\$ConfirmPassword=secret1 \
-    ${step}ctl02\$Email=$1@example.org "${step}CustomNavigationTemplateContainerID0\$StepNextButtonButton=Create User"
+  local step=${main}RegisterUser\$ctl02\$
+  post ${step}UserName=$1 ${step}Password=secret1 ${step}ConfirmPassword=secret1 ${step}Email=$1@example.org \
+    "${main}RegisterUser\$CustomNavigationTemplateContainerID0\$StepNextButtonButton=Create User"
 }
 register alice /About.aspx
 check "registering signs in and returns to ReturnUrl" "^Location: /About.aspx" "^Set-Cookie: \.[A-Z]*AUTH="
@@ -49,7 +49,8 @@ check "a non-local ReturnUrl sends the new user home" "^Location: /\s*$"
 login() {
   rm -f $jar
   get /Account/Login.aspx
-  post ${main}LoginUser\$UserName=alice ${main}LoginUser\$Password=$1 "${main}LoginUser\$LoginButton=Log In"
+  local form=${main}LoginUser\$
+  post ${form}UserName=alice ${form}Password=$1 "${form}LoginButton=Log In"
 }
 get /Account/Login.aspx?ReturnUrl=/About.aspx
 check "Login links to Register with its ReturnUrl" 'href="Register.aspx?ReturnUrl=%2fAbout.aspx"'
