@@ -30,6 +30,8 @@ post WebDropDown1=5A Button1=
 check "Button1 shows the chosen value" 'name="Button1" value="5A"'
 post WebDropDown1=XXX __EVENTTARGET=Timer1
 check "a timer tick posts the chosen value" 'name="Button1" value="XXX"'
+page=$(grep -c "<td>Red</td>" <<< "$page")
+check "postbacks show the drop-down's grid once" "^1$"
 
 main='ctl00$MainContent$'
 register() {

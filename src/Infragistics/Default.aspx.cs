@@ -13,9 +13,12 @@ namespace Infragistics4
             WebDropDown1.CurrentValue = WebDropDown1.CurrentValue;
 
             WebDropDown1.DropDownContainerWidth = 500;
-            Infragistics.Web.UI.ListControls.DropDownItem di1 = new Infragistics.Web.UI.ListControls.DropDownItem();
-            di1.Text = "Products";
-            WebDropDown1.Items.Add(di1);
+            if (!IsPostBack)
+            {
+                Infragistics.Web.UI.ListControls.DropDownItem di1 = new Infragistics.Web.UI.ListControls.DropDownItem();
+                di1.Text = "Products";
+                WebDropDown1.Items.Add(di1);
+            }
             WebDropDown1.ItemTemplate = new multiColumnTemplate();
             WebDropDown1.ClientEvents.ValueChanging = "WebDropDown1_ValueChanging";
         }

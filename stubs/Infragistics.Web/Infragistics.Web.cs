@@ -14,6 +14,7 @@ namespace Infragistics.Web.UI
 
 namespace Infragistics.Web.UI.ListControls
 {
+    [Serializable]
     public class DropDownItem { public string Text { get; set; } }
 
     public class DropDownValueChangedEventArgs : EventArgs { }
@@ -22,7 +23,10 @@ namespace Infragistics.Web.UI.ListControls
 
     public class WebDropDown : Control, IPostBackDataHandler
     {
-        public readonly List<DropDownItem> Items = new List<DropDownItem>();
+        public List<DropDownItem> Items
+        {
+            get { return (List<DropDownItem>)(ViewState["Items"] ?? (ViewState["Items"] = new List<DropDownItem>())); }
+        }
         public readonly DropDownClientEvents ClientEvents = new DropDownClientEvents();
         public int DropDownContainerWidth { get; set; }
         public ITemplate ItemTemplate { get; set; }
