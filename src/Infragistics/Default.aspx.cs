@@ -7,7 +7,7 @@ namespace Infragistics4
 {
     public partial class _Default : System.Web.UI.Page
     {
-        static string eroko01 = "";
+        static string tickValue = "";
         protected void Page_Load(object sender, EventArgs e)
         {
             WebDropDown1.CurrentValue = WebDropDown1.CurrentValue;
@@ -63,7 +63,7 @@ namespace Infragistics4
 
         protected void Timer1_Tick(object sender, EventArgs e)
         {
-            eroko01 = WebDropDown1.CurrentValue;
+            tickValue = WebDropDown1.CurrentValue;
         }
 
         protected void WebDropDown1_ValueChanged(object sender, Infragistics.Web.UI.ListControls.DropDownValueChangedEventArgs e)
